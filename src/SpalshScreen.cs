@@ -17,9 +17,7 @@ public class SpalshScreen : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        // GetKey repeats every frame while held, so a held press can start the load more than
-        // once.
-        if (Input.GetKey(KeyCode.Mouse0))
+        if (Input.GetKeyDown(KeyCode.Mouse0))
             loadMenuLevel();
         if (Input.GetKey(KeyCode.Escape))
             Application.Quit();

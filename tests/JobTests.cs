@@ -27,6 +27,15 @@ public class JobTests {
 	}
 
 	[Fact]
+	public void SplashPressHeldFromAnEarlierFrameStartsNoLoad () {
+		Play ("splash");
+		Input.held = KeyCode.Mouse0;
+		Program.Frame ();
+		Input.held = KeyCode.None;
+		Assert.Equal (0, Application.loadedLevel);
+	}
+
+	[Fact]
 	public void MenuStartTurnsMusicOnUnlessItIsOff () {
 		PlayerPrefs.SetString ("MusicOn", "");
 		Play ("menu");
