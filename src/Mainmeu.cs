@@ -101,6 +101,7 @@ public class Mainmeu : MonoBehaviour {
 				} else {
 					if (GUI.Button (new Rect (Screen.width * 0.15f , Screen.height*0.75f, Screen.height * 0.15f, Screen.height * 0.15f ), "", skin.customStyles [7])) {
 						AudioListener.pause = false;
+						AudioListener.volume = 1f;
 						PlayerPrefs.SetString ("MusicOn", "True");
 						PlayerPrefs.Save ();
 					}

@@ -67,6 +67,9 @@ public class JobTests {
 		Assert.Equal ("False", PlayerPrefs.GetString ("MusicOn"));
 		Assert.Contains ("Audio resumed", Play (null, "click 240 590"));
 		Assert.Equal ("True", PlayerPrefs.GetString ("MusicOn"));
+		PlayerPrefs.SetString ("MusicOn", "False");
+		Play ("menu", "click 240 590");
+		Assert.Equal (1, AudioListener.volume);
 	}
 
 	[Fact]
